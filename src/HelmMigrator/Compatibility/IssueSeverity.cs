@@ -1,0 +1,9 @@
+namespace HelmMigrator.Compatibility
+{
+    public enum IssueSeverity
+    {
+        Error,
+        Warning,
+        Information,
+    }
+}
