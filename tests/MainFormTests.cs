@@ -3,7 +3,6 @@ using System.Configuration;
 using System.Threading;
 using System.Windows.Forms;
 
-using CompatibilityChecker;
 using HelmMigrator;
 using HelmMigrator.Compatibility;
 using Xunit;
@@ -58,15 +57,6 @@ namespace CompatibilityChecker.Tests
             }
 
             return Find<ReportPage>(form, "m_reportPage");
-        }
-
-        /// <summary>
-        /// Points "Helm3" at another database through the configuration API. Mono keeps the
-        /// settings that it has read writable in memory, so the file stays as it is.
-        /// </summary>
-        internal static void SetHelm3ConnectionString(string connectionString)
-        {
-            ConfigurationManager.ConnectionStrings["Helm3"].ConnectionString = connectionString;
         }
 
         [Fact]
@@ -158,7 +148,10 @@ namespace CompatibilityChecker.Tests
         [Fact]
         public void DatabaseGoneAfterStartShowsTheFatalErrorInBothViews()
         {
-            string helm3 = ConfigurationManager.ConnectionStrings["Helm3"].ConnectionString;
+            // The configuration API points "Helm3" elsewhere: Mono keeps the settings that it has
+            // read writable in memory, so the file stays as it is.
+            ConnectionStringSettings helm3 = ConfigurationManager.ConnectionStrings["Helm3"];
+            string connectionString = helm3.ConnectionString;
 
             using(MainForm form = new MainForm())
             {
@@ -166,7 +159,7 @@ namespace CompatibilityChecker.Tests
 
                 try
                 {
-                    SetHelm3ConnectionString("Host=localhost;Port=1;Database=helm3;Username=helm3;Password=helm3");
+                    helm3.ConnectionString = "Host=localhost;Port=1;Database=helm3;Username=helm3;Password=helm3";
                     Assert.False(new Helm3MigratorPlatform().PlatformDetected);
                     string message = Assert.Throws<FatalErrorException>(() => Helm3Dumper.DumpReport()).Message;
 
@@ -177,7 +170,7 @@ namespace CompatibilityChecker.Tests
                 }
                 finally
                 {
-                    SetHelm3ConnectionString(helm3);
+                    helm3.ConnectionString = connectionString;
                 }
             }
         }
