@@ -62,24 +62,28 @@ namespace HelmMigrator
 
             ReadRows(connection, "SELECT id, login FROM resellers ORDER BY id", reader =>
             {
-                CheckLogin(AddAccount(root, resellers, reader.GetInt32(0), reader.GetString(1)));
+                Report reseller = AddAccount(root, reader.GetString(1));
+                resellers.Add(reader.GetInt32(0), reseller);
+                CheckLogin(reseller);
             });
 
             ReadRows(connection, "SELECT id, reseller_id, login FROM users ORDER BY id", reader =>
             {
-                CheckLogin(AddAccount(resellers[reader.GetInt32(1)], users, reader.GetInt32(0), reader.GetString(2)));
+                Report user = AddAccount(resellers[reader.GetInt32(1)], reader.GetString(2));
+                users.Add(reader.GetInt32(0), user);
+                CheckLogin(user);
             });
 
             ReadRows(connection, "SELECT id, user_id, name FROM packages ORDER BY id", reader =>
             {
-                AddAccount(users[reader.GetInt32(1)], packages, reader.GetInt32(0), reader.GetString(2));
+                packages.Add(reader.GetInt32(0), AddAccount(users[reader.GetInt32(1)], reader.GetString(2)));
             });
 
-            ReadRows(connection, "SELECT id, package_id, name, enabled FROM domains ORDER BY id", reader =>
+            ReadRows(connection, "SELECT package_id, name, enabled FROM domains ORDER BY id", reader =>
             {
-                Report domain = AddAccount(packages[reader.GetInt32(1)], null, reader.GetInt32(0), reader.GetString(2));
+                Report domain = AddAccount(packages[reader.GetInt32(0)], reader.GetString(1));
 
-                if(!reader.GetBoolean(3))
+                if(!reader.GetBoolean(2))
                 {
                     domain.Issues.Add(DisabledDomain);
                 }
@@ -112,20 +116,10 @@ namespace HelmMigrator
             }
         }
 
-        /// <summary>
-        /// The account is filed under its id in accounts, so its own sub-accounts can find it.
-        /// Domains have none and pass null.
-        /// </summary>
-        static Report AddAccount(Report parent, Dictionary<int, Report> accounts, int id, string target)
+        static Report AddAccount(Report parent, string target)
         {
             Report account = new Report(target);
             parent.SubReports.Add(account);
-
-            if(accounts != null)
-            {
-                accounts.Add(id, account);
-            }
-
             return account;
         }
 
