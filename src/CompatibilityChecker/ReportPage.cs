@@ -258,17 +258,17 @@ namespace CompatibilityChecker
 
         void FinalizeProblemTree()
         {
-            foreach(var node in m_problemsTree.Nodes)
+            foreach(TreeNode node in m_problemsTree.Nodes)
             {
                 // Every top-level node comes from AddToProblemTree and carries IssueInfo. This
                 // must run before the tagless success node is added.
-                var issueInfo = (IssueInfo)((TreeNode)node).Tag;
+                var issueInfo = (IssueInfo)node.Tag;
 
                 // The count is the number of paths: one description on 3 domains gives "(3
                 // issues)".
                 if(issueInfo.ReportType != ReportType.Root)
                 {
-                    ((TreeNode)node).Text += string.Format(" ({0})", FormatIssueCount(((TreeNode)node).Nodes.Count));
+                    node.Text += string.Format(" ({0})", FormatIssueCount(node.Nodes.Count));
                 }
             }
         }
