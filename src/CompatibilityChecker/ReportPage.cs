@@ -114,16 +114,16 @@ namespace CompatibilityChecker
             FinalizeProblemTree();
 
             // AddToStructureTree never removes the depth-0 node, so index 0 always exists.
-            TreeNode rootProblemsNode = m_structureTree.Nodes[0];
+            TreeNode rootStructureNode = m_structureTree.Nodes[0];
 
             if(issueCount == 0)
             {
                 const string message = "No compatibility issues detected.";
-                AddSubNode(rootProblemsNode.Nodes, message, ICON_SUCCESS, null);
+                AddSubNode(rootStructureNode.Nodes, message, ICON_SUCCESS, null);
                 AddSubNode(m_problemsTree.Nodes, message, ICON_SUCCESS, null);
             }
 
-            rootProblemsNode.Expand();
+            rootStructureNode.Expand();
         }
 
         public void SetError(HelmMigrator.Compatibility.FatalErrorException error)
